@@ -16,12 +16,13 @@ public class WordDescrambler
 
 
       System.Console.WriteLine("Welcome to the Word Descrambling program");
-      // The loop has no exit condition, so the program keeps asking for words until the process is
-      // ended.
+      // The loop ends only when the input ends; otherwise the program keeps asking for words until
+      // the process is ended.
       for (; ; )
       {
          System.Console.Write("\nPlease input the scrambled word: ");
          String scrWord = System.Console.ReadLine();
+         if (scrWord == null) break; //no more input
          ArrayList descramWords = Descramble(scrWord);
          System.Console.WriteLine("\nScrambled Word: " + scrWord);
          System.Console.WriteLine("\nPossible Descrambled Words: ");
@@ -51,7 +52,7 @@ public class WordDescrambler
 	  	
 	  	try {
 		  //read in words from the file "dict.txt"
-		  StreamReader openFile = new StreamReader("dict.txt");//open the file "dict.txt"	
+		  using StreamReader openFile = new StreamReader("dict.txt");//open the file "dict.txt"	
 		  int sizeOfWord = scrWord.Length;//getting the length of the scrambled word
 		  while ((line = openFile.ReadLine())!=null) {//while there are words left in the files to read
 			  // Only lines of the same length as the scrambled word are kept; SameLetters relies

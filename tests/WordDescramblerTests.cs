@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Threading.Tasks;
 using Xunit;
 
 // Each test runs in its own temporary working directory with its own dict.txt, and reads what
@@ -27,24 +28,13 @@ public class WordDescramblerTests : IDisposable
       Directory.Delete(dir, true);
    }
 
-   // Gives its lines, then throws: the only way out of Main's endless loop.
-   private class LinesThenThrow : StringReader
-   {
-      public LinesThenThrow(string text) : base(text) { }
-
-      public override string ReadLine()
-      {
-         return base.ReadLine() ?? throw new EndOfStreamException();
-      }
-   }
-
    [Fact]
-   public void MainAnswersEachScrambledWord()
+   public void MainAnswersEachScrambledWordAndStopsWhenTheInputEnds()
    {
       File.WriteAllText("dict.txt", "cat\ndog\nact\ngod\n");
-      Console.SetIn(new LinesThenThrow("tac\nodg\n"));
+      Console.SetIn(new StringReader("tac\nodg\n"));
 
-      Assert.Throws<EndOfStreamException>(() => WordDescrambler.Main());
+      Assert.True(Task.Run(WordDescrambler.Main).Wait(TimeSpan.FromSeconds(10)));
 
       string text = output.ToString().Replace("\r\n", "\n");
       Assert.Contains("Scrambled Word: tac\n\nPossible Descrambled Words: \ncat\nact\n", text);
