@@ -93,8 +93,8 @@ public class WordDescrambler
 		
 	   
 	   //Set up variables to be used later
-	   ArrayList wordsToCheck;
-	   wordsToCheck = new ArrayList();
+	   ArrayList legitWords;
+	   legitWords = new ArrayList();
 	   
 		// Repeated dictionary lines are reported once each, and the scrambled word itself is
 		// listed if it is in the dictionary.
@@ -131,11 +131,11 @@ public class WordDescrambler
 			//if the all of the characters are the same, then
 			if(wordsTrue == true) {
 				//then add the words found in dict.txt
-				wordsToCheck.Add(wordsFromList);//to be returned with the rest of the legit words
+				legitWords.Add(wordsFromList);//to be returned with the rest of the legit words
 			}
 		}//for
 
-		return wordsToCheck;//return the arraylist of legit words to Descramble.
+		return legitWords;//return the arraylist of legit words to Descramble.
 	
 
    }//sameLetters
