@@ -101,7 +101,7 @@ public class WordDescrambler
 		for (int i = 0; i < wordsInDict.Count; i++) {//while there are words left in dict
 			string wordsFromList = (string)wordsInDict[i];//get the words from dict.txt
 			int length = scrWord.Length;//get the length of the scrambled word
-			bool wordsTrue = true;
+			bool isLegit = true;
 
 			//Since the words are of same length, is it possible to simply count the letters and compare them based on 
 			//the words that are of the same length as the scrambled word
@@ -124,12 +124,12 @@ public class WordDescrambler
 					}//for
 					//if the count is not the same, then the word is not legitimate
 					if(count1 != count2) {
-						wordsTrue=false;//the word can't be used
+						isLegit=false;//the word can't be used
 						break;//break outside the loop since the word can't be legit
 					}//if
 				}//for
 			//if the all of the characters are the same, then
-			if(wordsTrue == true) {
+			if(isLegit == true) {
 				//then add the words found in dict.txt
 				legitWords.Add(wordsFromList);//to be returned with the rest of the legit words
 			}
